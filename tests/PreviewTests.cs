@@ -60,7 +60,12 @@ namespace DocExp.Tests
             using (Bitmap bmp = new Bitmap(30, 20)) {
                 bmp.Save(Path.Combine(dir, "p.PNG"), ImageFormat.Png);
             }
-            Assert.Equal(new Size(30, 20), Assert.IsType<ImagePreview>(Open("p.PNG", 1)).Image.Size);
+            ImagePreview shown = Assert.IsType<ImagePreview>(Open("p.PNG", 1));
+            Image image = shown.Image;
+            Assert.Equal(new Size(30, 20), image.Size);
+            frmMain frm = (frmMain)shown.FindForm();
+            frm.DoDefaultAction(Item(frm, "p.PNG"));
+            Assert.Throws<ArgumentException>(() => image.Width);
         }
 
         [Fact]

@@ -16,5 +16,13 @@ namespace DocExp.PreviewControls
             // is not disposed here.
             Image = System.Drawing.Image.FromFile(path);
         }
+
+        protected override void Dispose(bool disposing)
+        {
+            // The picture box does not dispose its image, so the file would stay locked.
+            if (disposing && Image != null)
+                Image.Dispose();
+            base.Dispose(disposing);
+        }
     }
 }
