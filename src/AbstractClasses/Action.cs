@@ -11,9 +11,9 @@ namespace DocExp.AbstractClasses
         #region Methods
 
         /// <summary>
-        /// Runs the action on the file at path, in the pane numbered bos of frm.
+        /// Runs the action on the file at path, in frm's preview pane numbered pane.
         /// </summary>
-        public abstract void DoAction(string path, FileType parFileType, frmMain frm, int bos);
+        public abstract void DoAction(string path, FileType parFileType, frmMain frm, int pane);
 
         /// <summary>
         /// Shows the message to the user.

@@ -12,7 +12,7 @@ namespace DocExp.Actions
     public class Preview : DocExp.AbstractClasses.Action
     {
         #region Methods
-        public override void DoAction(string path, FileType parFileType, frmMain frm, int bos)
+        public override void DoAction(string path, FileType parFileType, frmMain frm, int pane)
         {
             try {
                 // When the file does not exist, the action does nothing and shows no error.
@@ -22,21 +22,21 @@ namespace DocExp.Actions
                         return;
                     }
                     Type pType = parFileType.PreviewType;
-                    // Find throws if no "SCP" + bos container exists; the catch below reports that
+                    // Find throws if no "SCP" + pane container exists; the catch below reports that
                     // as a load error.
-                    SplitContainer scp = (SplitContainer)frm.Controls.Find("SCP" + bos, true)[0];
+                    SplitContainer scp = (SplitContainer)frm.Controls.Find("SCP" + pane, true)[0];
                     Panel pnlPreview = new Panel();
                     // Each branch shows Panel1, where the preview panel lives, and hides Panel2.
-                    if (bos == 1) {
-                        pnlPreview = (Panel)scp.Panel1.Controls.Find("pnlPreview" + bos, true)[0];
+                    if (pane == 1) {
+                        pnlPreview = (Panel)scp.Panel1.Controls.Find("pnlPreview" + pane, true)[0];
                         scp.Panel1Collapsed = false;
                         scp.Panel2Collapsed = true;
-                    } else if (bos == 2){
-                        pnlPreview = (Panel)scp.Panel1.Controls.Find("pnlPreview" + bos, true)[0];
+                    } else if (pane == 2){
+                        pnlPreview = (Panel)scp.Panel1.Controls.Find("pnlPreview" + pane, true)[0];
                         scp.Panel1Collapsed = false;
                         scp.Panel2Collapsed = true;
-                    } else if (bos == 3) {
-                        pnlPreview = (Panel)scp.Panel1.Controls.Find("pnlPreview" + bos, true)[0];
+                    } else if (pane == 3) {
+                        pnlPreview = (Panel)scp.Panel1.Controls.Find("pnlPreview" + pane, true)[0];
                         scp.Panel1Collapsed = false;
                         scp.Panel2Collapsed = true;
                     }
