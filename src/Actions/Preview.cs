@@ -21,7 +21,6 @@ namespace DocExp.Actions
                         this.ShowError("Preview not available");
                         return;
                     }
-                    Type pType = parFileType.PreviewType;
                     // Find throws if no "SCP" + pane container exists; the catch below reports that
                     // as a load error.
                     SplitContainer scp = (SplitContainer)frm.Controls.Find("SCP" + pane, true)[0];
@@ -44,13 +43,12 @@ namespace DocExp.Actions
                     // Disposing the old preview releases its handles and resources, which Clear
                     // alone would leave alive.
                     if (pnlPreview.Controls.Count > 0) {
-                        Control c = pnlPreview.Controls[0];
-                        c.Dispose();
+                        pnlPreview.Controls[0].Dispose();
                     }
                     pnlPreview.Controls.Clear();
                     // The type needs a public parameterless constructor and must be both an
                     // IPreview and a Control, or this cast or the next one throws.
-                    preview = (IPreview)Activator.CreateInstance(pType);
+                    preview = (IPreview)Activator.CreateInstance(parFileType.PreviewType);
                     // The control is added and docked before Preview is called, so it already has
                     // its parent and size while loading.
                     pnlPreview.Controls.Add((Control)preview);

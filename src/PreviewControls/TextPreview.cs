@@ -21,9 +21,7 @@ namespace DocExp.PreviewControls
             // StreamReader detects the encoding from a byte order mark and otherwise reads UTF-8.
             using (StreamReader reader = new StreamReader(path))
             {
-                string text = reader.ReadToEnd();
-
-                this.Text = text;
+                this.Text = reader.ReadToEnd();
             }
         }
     }
