@@ -37,7 +37,7 @@ namespace DocExp.Attributes
         }
 
         /// <summary>
-        /// Is defaule action?
+        /// Is default action?
         /// </summary>
         public bool IsDefaultAction
         {
